@@ -21,6 +21,7 @@ namespace FullTextSearchSample
                 employeeViewObject.FirstName = "FirstName" + i.ToString();
                 employeeViewObject.MiddleName = "MiddleName" + i.ToString();
                 employeeViewObject.NickName = "NickName" + i.ToString();
+                employeeViewObject.State = ObjectState.UNCHANGED;
                 Add(employeeViewObject);
             }
         }

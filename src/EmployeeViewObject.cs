@@ -131,6 +131,14 @@ namespace FullTextSearchSample
             this.State = ObjectState.INITIALIZING;
         }
 
+        /// <summary>
+        /// Applies the rule that the Code setter applies: Code is required.
+        /// </summary>
+        public override void Validate()
+        {
+            this.CheckIfEmpty(Code, "Code", string.Empty);
+        }
+
         public int EmployeeId
         {
             get { return _EmployeeIdValue; }
